@@ -532,7 +532,9 @@ namespace fenrevan.Winforms.Base.Theming
                         ((PropertyGrid)c).LineColor = Themes.DefaultDark.LighterBackground;
                         ((PropertyGrid)c).BackColor = Themes.DefaultDark.DarkerBackground;
                         ((PropertyGrid)c).CategoryForeColor = Themes.DefaultDark.BrightText;
-                        ((PropertyGrid)c).CategorySplitterColor = Themes.DefaultDark.Highlight;
+                        // Bound at run time: Mono's PropertyGrid has no CategorySplitterColor, and
+                        // a typed call there keeps this whole method from compiling.
+                        ((dynamic)c).CategorySplitterColor = Themes.DefaultDark.Highlight;
                         ((PropertyGrid)c).HelpBackColor = Themes.DefaultDark.DarkerBackground;
                         ((PropertyGrid)c).HelpForeColor = Themes.DefaultDark.DimmedText;
                     }
@@ -543,7 +545,7 @@ namespace fenrevan.Winforms.Base.Theming
                         ((PropertyGrid)c).LineColor = SystemColors.InactiveBorder;
                         ((PropertyGrid)c).BackColor = SystemColors.Control;
                         ((PropertyGrid)c).CategoryForeColor = SystemColors.ControlText;
-                        ((PropertyGrid)c).CategorySplitterColor = SystemColors.Control;
+                        ((dynamic)c).CategorySplitterColor = SystemColors.Control;
                         ((PropertyGrid)c).HelpBackColor = SystemColors.Control;
                         ((PropertyGrid)c).HelpForeColor = SystemColors.ControlText;
                     }

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Drawing.Design;
-using Microsoft.DotNet.DesignTools.AttributeValueEditors;
 using fenrevan.Winforms.Base.Interfaces;
 using fenrevan.Winforms.Base.Properties;
 using fenrevan.Winforms.Base.UIElements;

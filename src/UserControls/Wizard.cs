@@ -249,9 +249,10 @@ namespace fenrevan.Winforms.Base.UserControls
             WizardTabControl.Location = new Point(0, TopPN.Height);
             WizardTabControl.Size = new Size(Width, Height - TopPN.Height - BottomPN.Height);
 
-            // Tab headers are hidden only at run time. In the designer they stay visible so pages
-            // can still be picked.
-            if (!DesignMode) WizardTabControl.HideTabs = true;
+            // At run time tabs and borders are hidden when Publish is true, and kept when it is
+            // false to debug the wizard. In the designer they stay visible so pages can still be
+            // picked.
+            if (!DesignMode) WizardTabControl.HideTabs = WizardTabControl.HideBorders = Publish;
 
             // Selecting the first page on load sets the initial button state through the
             // selection-change handler, but only if that selection actually changes the index.

@@ -5,7 +5,7 @@ using fenrevan.Winforms.Base.Interfaces;
 namespace fenrevan.Winforms.Base.UIElements
 {
 	[DesignerCategory("Code")]
-	public class WizardPage : System.Windows.Forms.TabPage, BaseUiElement
+	public class WizardTabPage : System.Windows.Forms.TabPage, BaseUiElement
 	{
 		/// <summary>
 		/// The DefaultValue of false keeps the designer from serializing the property and shows it
