@@ -48,7 +48,9 @@ namespace fenrevan.Winforms.Base.UIElements
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (DefocusOnClick && FindForm() is { } form) form.ActiveControl = null;
+            // Handed on to the next control: under Mono a form keeps the focus where it is when
+            // its ActiveControl is cleared.
+            if (DefocusOnClick) Parent?.SelectNextControl(this, true, true, true, true);
         }
 
         protected override void OnMouseHover(EventArgs e)

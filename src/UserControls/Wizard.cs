@@ -162,8 +162,9 @@ namespace fenrevan.Winforms.Base.UserControls
             // the host lets it get a unique name and be serialized.
             var newPage = (TabPage)((IDesignerHost)GetService(typeof(IDesignerHost))).CreateComponent(typeof(WizardTabPage));
 
-            // The new tab is captioned with the name the designer host assigned to it.
-            newPage.Text = newPage.Name;
+            // The new tab is captioned with the name the designer host assigned to its site; under
+            // Mono the page's Name does not read it from there.
+            newPage.Text = newPage.Site.Name;
             WizardTabControl.TabPages.Add(newPage);
             // Selects the new page. This raises SelectedIndexChanged, which updates the buttons
             // for the new last page.
