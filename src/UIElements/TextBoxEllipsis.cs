@@ -97,6 +97,11 @@ namespace fenrevan.Winforms.Base.UIElements
             }
         }
 
+        /// <summary>
+        /// What the box shows of the text.
+        /// </summary>
+        internal string Shown => base.Text;
+
         protected override void OnTextChanged(EventArgs e)
         {
             // What the user types is the whole text.
@@ -148,7 +153,7 @@ namespace fenrevan.Winforms.Base.UIElements
         /// <summary>
         /// The text with as few characters left out for "..." as makes it fit the client width.
         /// </summary>
-        private string Shorten(string whole)
+        internal string Shorten(string whole)
         {
             var start = (autoEllipsis & EllipsisFormat.Start) != 0;
             var end = (autoEllipsis & EllipsisFormat.End) != 0;
