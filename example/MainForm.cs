@@ -38,7 +38,7 @@ namespace fenrevan.Winforms.Base.Example
             };
             var view = new Elements.MenuItem { Text = "View", ToolTipTitle = "View", ToolTipText = "The look of the window" };
             view.DropDownItems.Add(darkTheme);
-            var menu = new UIElements.MenuStrip { ToolTip = toolTip };
+            var menu = new UIElements.MenuStrip { ToolTip = toolTip, ShowItemToolTips = true };
             menu.Items.Add(view);
 
             var path = new FileObjectTextBox { Location = new Point(12, 64), Width = 580, Path = @"C:\Users\Someone\Documents\Projects\Example\Assets\Images\Backgrounds\Evening\sunset_over_the_hills.png" };
