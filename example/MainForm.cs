@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using fenrevan.Winforms.Base.Enums;
 using fenrevan.Winforms.Base.Forms.BaseForm;
 using fenrevan.Winforms.Base.UIElements;
 using fenrevan.Winforms.Base.UserControls;
@@ -86,7 +87,7 @@ namespace fenrevan.Winforms.Base.Example
             var group = new UIElements.GroupBox { Text = "Controls", Location = new Point(604, 60), Size = new Size(284, 300) };
             group.Controls.Add(new UIElements.ComboBox { Location = new Point(10, 22), Width = 264, DataSource = new[] { "One", "Two", "Three" } });
             group.Controls.Add(new UIElements.NumericUpDown { Location = new Point(10, 52), Width = 264 });
-            group.Controls.Add(new UIElements.TextBox { Location = new Point(10, 80), Width = 264, Text = "A text box" });
+            group.Controls.Add(new TextBoxEllipsis { Location = new Point(10, 80), Width = 264, Cue = "Type a path here", AutoEllipsis = EllipsisFormat.Path | EllipsisFormat.Middle });
             group.Controls.Add(list);
 
             var wizard = new Wizard
@@ -99,6 +100,7 @@ namespace fenrevan.Winforms.Base.Example
             {
                 var page = new WizardTabPage { Text = "Page " + i };
                 page.Controls.Add(new UIElements.Label { Text = "This is page " + i + " of 3.", Location = new Point(20, 20), AutoSize = true });
+                if (i == 2) page.Controls.Add(new UIElements.Label { Text = "This label keeps its colours in either theme: OverrideTheme.", Location = new Point(20, 50), AutoSize = true, OverrideTheme = true, ForeColor = Color.DarkRed });
                 wizard.WizardPages.Add(page);
             }
             foreach (var button in new[] { wizard.HelpButton, wizard.CancelButton, wizard.PreviousButton, wizard.NextButton, wizard.FinishButton })

@@ -83,7 +83,9 @@ namespace fenrevan.Winforms.Base.Tests
             Assert.IsType<LightMenuStripRenderer>(menu.Renderer);
             Assert.IsType<LightToolStripRenderer>(tools.Renderer);
             Assert.Equal(SystemColors.ControlLight, toolTip.TitleBackground);
-            Assert.IsNotType<DarkToolStripRenderer>(contextMenu.Renderer);
+            Assert.IsNotType<DarkToolStripRenderer>(Assert.IsAssignableFrom<ToolStripRenderer>(contextMenu.Renderer));
+            Assert.Equal(SystemColors.ControlText, menu.ForeColor);
+            Assert.Equal(SystemColors.ControlText, contextMenu.ForeColor);
         }
 
         [Fact]

@@ -29,6 +29,18 @@ namespace fenrevan.Winforms.Base.UIElements
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ContextMenuStrip.ContextMenuStripAlignment ToolTipAlignment { get; set; }
 
+        protected override void OnForeColorChanged(EventArgs e)
+        {
+            // Under Mono a strip keeps an empty ForeColor instead of going back to its default,
+            // and its items' text would then be drawn in no colour.
+            if (ForeColor.IsEmpty)
+            {
+                ForeColor = DefaultForeColor;
+                return;
+            }
+            base.OnForeColorChanged(e);
+        }
+
         protected override void OnRendererChanged(EventArgs e)
         {
             base.OnRendererChanged(e);
