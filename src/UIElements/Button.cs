@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using fenrevan.Winforms.Base.Interfaces;
-using fenrevan.Winforms.Base.Properties;
 
 namespace fenrevan.Winforms.Base.UIElements
 {
@@ -57,16 +56,7 @@ namespace fenrevan.Winforms.Base.UIElements
         {
             base.OnMouseHover(e);
             // Anchored at the button's bottom-right corner, as the strip buttons anchor theirs.
-            if (ToolTip == null || (ToolTipText == null && ToolTipTitle == null)) return;
-            ToolTip.MouseHovered(new ToolTipParameters
-            {
-                Control = this,
-                Image = ToolTipImage ?? Image ?? Resources.information_frame,
-                ToolTipText = ToolTipText,
-                ToolTipTitle = ToolTipTitle,
-                XOffset = Width,
-                YOffset = Height
-            });
+            ToolTip?.ControlHovered(this, ToolTipTitle, ToolTipText, ToolTipImage ?? Image, Width);
         }
 
         protected override void OnMouseLeave(EventArgs e)

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using fenrevan.Winforms.Base.Interfaces;
-using fenrevan.Winforms.Base.Properties;
 
 namespace fenrevan.Winforms.Base.UIElements
 {
@@ -66,20 +65,11 @@ namespace fenrevan.Winforms.Base.UIElements
         protected override void OnMouseHover(EventArgs e)
         {
             base.OnMouseHover(e);
-            if (ToolTip == null || (ToolTipText == null && ToolTipTitle == null)) return;
-            ToolTip.MouseHovered(new ToolTipParameters
+            ToolTip?.ControlHovered(this, ToolTipTitle, ToolTipText, ToolTipImage ?? Image, ToolTipHorizontalAlignment switch
             {
-                Control = this,
-                Image = ToolTipImage ?? Image ?? Resources.information_frame,
-                ToolTipText = ToolTipText,
-                ToolTipTitle = ToolTipTitle,
-                XOffset = ToolTipHorizontalAlignment switch
-                {
-                    HorizontalAlignment.Center => Width / 2,
-                    HorizontalAlignment.Right => Width,
-                    _ => 0
-                },
-                YOffset = Height
+                HorizontalAlignment.Center => Width / 2,
+                HorizontalAlignment.Right => Width,
+                _ => 0
             });
         }
 
