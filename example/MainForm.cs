@@ -42,7 +42,7 @@ namespace fenrevan.Winforms.Base.Example
             var menu = new UIElements.MenuStrip { ToolTip = toolTip, ShowItemToolTips = true };
             menu.Items.Add(view);
 
-            var path = new FileObjectTextBox { Location = new Point(12, 64), Width = 580, Path = @"C:\Users\Someone\Documents\Projects\Example\Assets\Images\Backgrounds\Evening\sunset_over_the_hills.png" };
+            var path = new FileObjectTextBox { Location = new Point(12, 64), Width = 580, Image = Icon16(SystemIcons.Application), Path = @"C:\Users\Someone\Documents\Projects\Example\Assets\Images\Backgrounds\Evening\sunset_over_the_hills.png" };
             path.PathChanged += e => Report("Path changed: " + e.OldPath + " -> " + e.NewPath);
 
             var contextMenu = new UIElements.ContextMenuStrip { ToolTip = toolTip, ToolTipAlignment = UIElements.ContextMenuStrip.ContextMenuStripAlignment.Right };
