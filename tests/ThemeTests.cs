@@ -80,6 +80,7 @@ namespace fenrevan.Winforms.Base.Tests
             Assert.Equal(Color.Yellow, combo.HighlightedColor);
             Assert.Equal(SystemColors.ControlDarkDark, upDown.ArrowColor);
             Assert.Equal(SystemColors.ControlDark, tabs.TabOutlineColor);
+            Assert.Equal(SystemColors.Control, list.HeaderBackground);
             Assert.IsType<LightMenuStripRenderer>(menu.Renderer);
             Assert.IsType<LightToolStripRenderer>(tools.Renderer);
             Assert.Equal(SystemColors.ControlLight, toolTip.TitleBackground);

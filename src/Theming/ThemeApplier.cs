@@ -349,6 +349,12 @@ namespace fenrevan.Winforms.Base.Theming
                     {
                         ((ListView)c).ForeColor = Color.Empty;
                         ((ListView)c).BackColor = Color.Empty;
+                        if(c is UIElements.ListView)
+                        {
+                            ((UIElements.ListView)c).HeaderBackground = SystemColors.Control;
+                            ((UIElements.ListView)c).HeaderForecolor = SystemColors.ControlText;
+                            ((UIElements.ListView)c).HeaderBorderColor = SystemColors.ControlDark;
+                        }
                     }
                 }
                 else if (c is DataGridView)

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using fenrevan.Winforms.Base.Interfaces;
+using fenrevan.Winforms.Base.Theming;
 
 namespace fenrevan.Winforms.Base.UIElements
 {
@@ -22,13 +23,13 @@ namespace fenrevan.Winforms.Base.UIElements
         public bool DefocusOnClick { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public Color DisabledBackColor { get; set; } = SystemColors.ControlDark;
+        public Color DisabledBackColor { get; set; } = Themes.DefaultDark.DimmedText;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public Color DisabledForeColor { get; set; } = SystemColors.GrayText;
+        public Color DisabledForeColor { get; set; } = Themes.DefaultDark.MidGrayDark;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public Color DisabledBorderColor { get; set; } = SystemColors.ControlDarkDark;
+        public Color DisabledBorderColor { get; set; } = Themes.DefaultDark.Border;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public ToolTip ToolTip { get; set; }

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using fenrevan.Winforms.Base.Interfaces;
+using fenrevan.Winforms.Base.Theming;
 
 namespace fenrevan.Winforms.Base.UIElements
 {
@@ -38,7 +39,7 @@ namespace fenrevan.Winforms.Base.UIElements
         public Color ArrowColor { get; set; } = SystemColors.ControlDarkDark;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public Color ButtonHighlightColor { get; set; } = SystemColors.Highlight;
+        public Color ButtonHighlightColor { get; set; } = Themes.DefaultDark.Highlight;
 
         /// <summary>
         /// The spinner's width at the right of the box, top half up, bottom half down.
