@@ -47,16 +47,15 @@ namespace fenrevan.Winforms.Base.Example
 
             var contextMenu = new UIElements.ContextMenuStrip { ToolTip = toolTip, ToolTipAlignment = UIElements.ContextMenuStrip.ContextMenuStripAlignment.Right };
             components.Add(contextMenu);
-            contextMenu.Items.Add(new Elements.MenuItem { Text = "Browse for a file", ToolTipText = "The browse button opens a file dialog" });
-            contextMenu.Items.Add(new Elements.MenuItem { Text = "Browse for a folder", ToolTipText = "The browse button opens a folder dialog" });
+            contextMenu.Items.Add(new Elements.MenuItem { Text = "Browse for a file", Tag = FileSystemObjectType.File, ToolTipText = "The browse button opens a file dialog" });
+            contextMenu.Items.Add(new Elements.MenuItem { Text = "Browse for a folder", Tag = FileSystemObjectType.Folder, ToolTipText = "The browse button opens a folder dialog" });
             contextMenu.Items.Add(new Elements.Separator());
             foreach (EllipsisPositions position in new[] { EllipsisPositions.Start, EllipsisPositions.Middle, EllipsisPositions.End, EllipsisPositions.None })
                 contextMenu.Items.Add(new Elements.MenuItem { Text = "Cut the path: " + position, Tag = position });
             contextMenu.ItemClicked += (_, e) =>
             {
                 if (e.ClickedItem.Tag is EllipsisPositions position) path.EllipsisPosition = position;
-                else if (e.ClickedItem.Text.Contains("file")) path.FileSystemObjectMode = FileSystemObjectType.File;
-                else if (e.ClickedItem.Text.Contains("folder")) path.FileSystemObjectMode = FileSystemObjectType.Folder;
+                else if (e.ClickedItem.Tag is FileSystemObjectType mode) path.FileSystemObjectMode = mode;
             };
             ContextMenuStrip = contextMenu;
 
