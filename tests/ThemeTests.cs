@@ -42,11 +42,12 @@ namespace fenrevan.Winforms.Base.Tests
             var tools = new UI.ToolStrip();
             var toolTip = new UI.ToolTip();
             var contextMenu = new UI.ContextMenuStrip();
+            var grid = new DataGridView();
             using var form = new DesignedForm { DarkTheme = true };
             form.components.Add(toolTip);
             form.components.Add(contextMenu);
             group.Controls.Add(label);
-            form.Controls.AddRange(new Control[] { group, panel, button, combo, upDown, ellipsis, rich, list, tabs, menu, tools });
+            form.Controls.AddRange(new Control[] { group, panel, button, combo, upDown, ellipsis, rich, list, tabs, menu, tools, grid });
 
             form.ApplyTheme();
 
@@ -81,12 +82,41 @@ namespace fenrevan.Winforms.Base.Tests
             Assert.Equal(SystemColors.ControlDarkDark, upDown.ArrowColor);
             Assert.Equal(SystemColors.ControlDark, tabs.TabOutlineColor);
             Assert.Equal(SystemColors.Control, list.HeaderBackground);
+            Assert.Equal(SystemColors.AppWorkspace, grid.BackgroundColor);
+            Assert.Equal(SystemColors.Window, grid.DefaultCellStyle.BackColor);
+            Assert.Equal(SystemColors.Control, grid.ColumnHeadersDefaultCellStyle.BackColor);
+            Assert.Equal(SystemColors.ControlDark, grid.GridColor);
             Assert.IsType<LightMenuStripRenderer>(menu.Renderer);
             Assert.IsType<LightToolStripRenderer>(tools.Renderer);
             Assert.Equal(SystemColors.ControlLight, toolTip.TitleBackground);
             Assert.IsNotType<DarkToolStripRenderer>(Assert.IsAssignableFrom<ToolStripRenderer>(contextMenu.Renderer));
             Assert.Equal(SystemColors.ControlText, menu.ForeColor);
             Assert.Equal(SystemColors.ControlText, contextMenu.ForeColor);
+        }
+
+        [Fact]
+        public void Light_theme_holds_the_unselected_tab_colour_at_0_under_a_near_black_system_control_colour()
+        {
+            // Mono keeps the system colours in this table, filled on first use; a high-contrast
+            // scheme gives a near black Control.
+            var control = SystemColors.Control.ToArgb();
+            var table = (int[])typeof(Color).Assembly.GetType("System.Drawing.KnownColorTable")
+                .GetField("s_colorTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)!.GetValue(null);
+            table[(int)KnownColor.Control] = Color.FromArgb(5, 5, 5).ToArgb();
+            try
+            {
+                var tabs = new UI.TabControl();
+                using var form = new BaseForm();
+                form.Controls.Add(tabs);
+
+                form.ApplyTheme();
+
+                Assert.Equal(Color.Black.ToArgb(), tabs.UnselectedTabBackColor.ToArgb());
+            }
+            finally
+            {
+                table[(int)KnownColor.Control] = control;
+            }
         }
 
         [Fact]

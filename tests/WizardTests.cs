@@ -72,6 +72,23 @@ namespace fenrevan.Winforms.Base.Tests
         }
 
         [Fact]
+        public void A_lone_page_is_the_last_page_whether_added_before_or_after_load()
+        {
+            var wizard = new Wizard();
+            wizard.WizardPages.Add(new WizardTabPage());
+            var late = new Wizard();
+            using var form = Ui.Show(new BaseForm(), wizard, late);
+            late.WizardPages.Add(new WizardTabPage());
+
+            foreach (var shown in new[] { wizard, late })
+            {
+                Assert.True(shown.FinishButton.Enabled);
+                Assert.False(shown.NextButton.Enabled);
+                Assert.False(shown.PreviousButton.Enabled);
+            }
+        }
+
+        [Fact]
         public void Publish_false_keeps_the_tabs_and_borders_at_run_time()
         {
             var wizard = NewWizard(false);

@@ -30,8 +30,7 @@ namespace fenrevan.Winforms.Base.Helpers
         /// </summary>
         public static Image UnlockedImageFromFile(string fileName, Image defaultImage = null)
         {
-            // Returned when loading fails and no defaultImage is given.
-            Image img = new Bitmap(1, 1);
+            Image img = null;
             try
             {
                 using (Image loaded = Image.FromFile(fileName))
@@ -50,7 +49,8 @@ namespace fenrevan.Winforms.Base.Helpers
                 }
 
             }
-            return img;
+            // A 1x1 bitmap is returned when loading fails and no defaultImage is given.
+            return img ?? new Bitmap(1, 1);
         }
         public enum PaddedImageAlignment { Near, Center, Far }
         public static Image ResizeImage(Image image, System.Drawing.Size newSize, bool preserveAspect, bool alsoPad = false, ImageOps.PaddedImageAlignment imageAlignment = ImageOps.PaddedImageAlignment.Center, Color? backgroundColor = null, System.Drawing.Drawing2D.InterpolationMode interpolation = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic)

@@ -297,7 +297,7 @@ namespace fenrevan.Winforms.Base.Theming
                         {
                             ((UIElements.TabControl)c).BackColor = SystemColors.Control;
                             ((UIElements.TabControl)c).TabOutlineColor = SystemColors.ControlDark;
-                            ((UIElements.TabControl)c).UnselectedTabBackColor = Color.FromArgb(SystemColors.Control.R - 10, SystemColors.Control.R - 10, SystemColors.Control.R - 10);
+                            ((UIElements.TabControl)c).UnselectedTabBackColor = Color.FromArgb(Math.Max(SystemColors.Control.R - 10, 0), Math.Max(SystemColors.Control.R - 10, 0), Math.Max(SystemColors.Control.R - 10, 0));
                         }
                         else
                         {
@@ -382,6 +382,19 @@ namespace fenrevan.Winforms.Base.Theming
                     {
                         ((DataGridView)c).ForeColor = Color.Empty;
                         ((DataGridView)c).BackColor = Color.Empty;
+                        ((DataGridView)c).BackgroundColor = SystemColors.AppWorkspace;
+                        ((DataGridView)c).EnableHeadersVisualStyles = true;
+                        ((DataGridView)c).ColumnHeadersDefaultCellStyle.BackColor = SystemColors.Control;
+                        ((DataGridView)c).ColumnHeadersDefaultCellStyle.ForeColor = SystemColors.ControlText;
+                        ((DataGridView)c).RowHeadersDefaultCellStyle.BackColor = SystemColors.Control;
+                        ((DataGridView)c).RowHeadersDefaultCellStyle.ForeColor = SystemColors.ControlText;
+                        ((DataGridView)c).RowHeadersDefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
+                        ((DataGridView)c).RowHeadersDefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
+                        ((DataGridView)c).DefaultCellStyle.BackColor = SystemColors.Window;
+                        ((DataGridView)c).DefaultCellStyle.ForeColor = SystemColors.WindowText;
+                        ((DataGridView)c).DefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
+                        ((DataGridView)c).DefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
+                        ((DataGridView)c).GridColor = SystemColors.ControlDark;
                     }
                 }
                 else if (c is MenuStrip)

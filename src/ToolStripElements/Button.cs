@@ -124,14 +124,14 @@ namespace fenrevan.Winforms.Base.ToolStripElements
 			// content.
 			if(NotUiElementStrip())
 			{
-				e.Graphics.DrawImage(Resources.exclamation_red, e.ClipRectangle);
+				using (var icon = Resources.exclamation_red) e.Graphics.DrawImage(icon, e.ClipRectangle);
 				return;
 			}
 
 			// default an image for blank buttons
 			if(Image == null)
 			{
-				e.Graphics.DrawImage(Resources.ui_button, e.ClipRectangle);
+				using (var icon = Resources.ui_button) e.Graphics.DrawImage(icon, e.ClipRectangle);
 				return;
 			}
 

@@ -30,7 +30,7 @@ namespace fenrevan.Winforms.Base.UIElements
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Color UnselectedTabBackColor { get; set; } =
-            Color.FromArgb(SystemColors.Control.R - 10, SystemColors.Control.R - 10, SystemColors.Control.R - 10);
+            Color.FromArgb(Math.Max(SystemColors.Control.R - 10, 0), Math.Max(SystemColors.Control.R - 10, 0), Math.Max(SystemColors.Control.R - 10, 0));
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {

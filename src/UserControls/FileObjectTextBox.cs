@@ -122,6 +122,7 @@ namespace fenrevan.Winforms.Base.UserControls
                     // Cancelling leaves Path unchanged and raises no event.
                     if (ofd.ShowDialog() != DialogResult.OK)
                     {
+                        ofd.Dispose();
                         return;
                     }
 
@@ -131,6 +132,7 @@ namespace fenrevan.Winforms.Base.UserControls
                     {
                         Path = ofd.FileName;
                     }
+                    ofd.Dispose();
 
                     if (PathChanged != null)
                     {

@@ -258,6 +258,13 @@ namespace fenrevan.Winforms.Base.UserControls
             // Selecting the first page on load sets the initial button state through the
             // selection-change handler, but only if that selection actually changes the index.
             if (WizardTabControl.TabPages.Count > 0) WizardTabControl.SelectedIndex = 0;
+
+            // A lone page is selected already, so the handler does not run; it is the last page.
+            if (AutoButtons && WizardTabControl.TabPages.Count == 1)
+            {
+                FinishButton.Enabled = true;
+                NextButton.Enabled = false;
+            }
         }
 
         private void wizardPageControl_SelectedIndexChanged(object? sender, EventArgs e)
@@ -279,9 +286,10 @@ namespace fenrevan.Winforms.Base.UserControls
                 //Only change navigation when in standard operating mode
                 if (index == 0)
                 {
+                    // A wizard of one page is on its first and its last page at once.
                     PreviousButton.Enabled = false;
-                    FinishButton.Enabled = false;
-                    NextButton.Enabled = true;
+                    FinishButton.Enabled = WizardTabControl.TabPages.Count == 1;
+                    NextButton.Enabled = WizardTabControl.TabPages.Count > 1;
                 }
                 else if (index == WizardTabControl.TabPages.Count - 1)
                 {
