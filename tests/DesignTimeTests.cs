@@ -141,6 +141,20 @@ namespace fenrevan.Winforms.Base.Tests
             Assert.Equal(FontStyle.Regular, none);
         }
 
+        [Theory]
+        [InlineData(typeof(Wizard), "WizardSubTitle")]
+        [InlineData(typeof(UIElements.Button), "ToolTipText")]
+        [InlineData(typeof(UIElements.Label), "ToolTipText")]
+        [InlineData(typeof(ToolStripElements.Button), "ToolTipText")]
+        [InlineData(typeof(ToolStripElements.Label), "ToolTipText")]
+        [InlineData(typeof(ToolStripElements.MenuItem), "ToolTipText")]
+        public void Multiline_text_properties_are_edited_in_the_multiline_string_editor(Type type, string property)
+        {
+            var editor = TypeDescriptor.GetProperties(type)[property].GetEditor(typeof(UITypeEditor));
+
+            Assert.IsType<MultilineStringEditor>(editor);
+        }
+
         [Fact]
         public void OrderedCategory_orders_the_grid_categories_by_position()
         {

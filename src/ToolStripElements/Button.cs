@@ -19,7 +19,7 @@ namespace fenrevan.Winforms.Base.ToolStripElements
 		[Category("Appearance"), DisplayName("Override Theme"), Description("Overrides the Light/Dark theme rendering"), DefaultValue(false)]
 		public bool OverrideTheme { get; set; }
 		public string ToolTipTitle { get; set; }
-		[Editor("System.ComponentModel.Design.MultiLineStringEditor", typeof(UITypeEditor))]
+		[Editor("System.ComponentModel.Design.MultilineStringEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof(UITypeEditor))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public string ToolTipText { get; set; }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]

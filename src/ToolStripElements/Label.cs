@@ -22,7 +22,7 @@ namespace fenrevan.Winforms.Base.ToolStripElements;
         public string ToolTipTitle { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        [Editor("Microsoft.DotNet.DesignTools.Editors.MultilineStringEditor", typeof(UITypeEditor))]
+        [Editor("System.ComponentModel.Design.MultilineStringEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof(UITypeEditor))]
         public string ToolTipText { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]

@@ -30,7 +30,7 @@ public class MenuItem : ToolStripMenuItem, BaseUiElement
     /// <summary>
     ///     ToolTip Content
     /// </summary>
-    [Editor("System.ComponentModel.Design.MultiLineStringEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof(UITypeEditor))]
+    [Editor("System.ComponentModel.Design.MultilineStringEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof(UITypeEditor))]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     public string ToolTipText { get; set; }
 

@@ -37,7 +37,7 @@ namespace fenrevan.Winforms.Base.UIElements
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string ToolTipTitle { get; set; }
 
-        [Editor("System.ComponentModel.Design.MultiLineStringEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a",
+        [Editor("System.ComponentModel.Design.MultilineStringEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a",
             typeof(System.Drawing.Design.UITypeEditor))]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string ToolTipText { get; set; }
