@@ -103,7 +103,7 @@ namespace fenrevan.Winforms.Base.ToolStripElements
 
 			// The tooltip anchors at the button's bottom-right corner, e.g. bounds at (40, 0)
 			// sized 23x22 give offsets (63, 22).
-			Rectangle parentBounds = ((dynamic)sender).Bounds;
+			Rectangle bounds = ((dynamic)sender).Bounds;
 
 			((dynamic)Parent).ToolTip.MouseHovered(
 				new UIElements.ToolTipParameters
@@ -112,8 +112,8 @@ namespace fenrevan.Winforms.Base.ToolStripElements
 					Image = image,
 					ToolTipText = ToolTipText,
 					ToolTipTitle = ToolTipTitle,
-					XOffset = parentBounds.X + ((Button)sender).Width, 
-					YOffset = parentBounds.Y + ((Button)sender).Height
+					XOffset = bounds.X + ((Button)sender).Width, 
+					YOffset = bounds.Y + ((Button)sender).Height
 				});
 
         }
