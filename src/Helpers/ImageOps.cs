@@ -18,7 +18,7 @@ namespace fenrevan.Winforms.Base.Helpers
                 Image img = Image.FromFile(filename);
                 img.Dispose();
             }
-            catch (Exception f)
+            catch (Exception)
             {
                 return false;
             }
@@ -70,8 +70,8 @@ namespace fenrevan.Winforms.Base.Helpers
             }
             // Fit inside newSize with the smaller factor; the other axis gets the padding.
             // Example: 200x100 into 100x100 gives 0.5, a 100x50 draw, and Center sets destY to 25.
-            widthScalingFactor = (float)newSize.Width / (float)originalWidth;
-            heightScalingFactor = (float)newSize.Height / (float)originalHeight;
+            widthScalingFactor = (float)newSize.Width / originalWidth;
+            heightScalingFactor = (float)newSize.Height / originalHeight;
             if (heightScalingFactor < widthScalingFactor)
             {
                 scalingFactor = heightScalingFactor;

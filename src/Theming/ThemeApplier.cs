@@ -52,13 +52,13 @@ namespace fenrevan.Winforms.Base.Theming
             { //things that need formwide affects first
                 if (DarkTheme)
                 {
-                    ((Form)ParentControl).ForeColor = Themes.DefaultDark.MainText;
-                    ((Form)ParentControl).BackColor = Themes.DefaultDark.DarkBackground;
+                    ParentControl.ForeColor = Themes.DefaultDark.MainText;
+                    ParentControl.BackColor = Themes.DefaultDark.DarkBackground;
                 }
                 else
                 {
-                    ((Form)ParentControl).ForeColor = SystemColors.ControlText;
-                    ((Form)ParentControl).BackColor = SystemColors.Control;
+                    ParentControl.ForeColor = SystemColors.ControlText;
+                    ParentControl.BackColor = SystemColors.Control;
                 }
             }
             //theme requirements come into play here!
