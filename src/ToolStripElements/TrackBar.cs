@@ -14,10 +14,6 @@ namespace fenrevan.Winforms.Base.ToolStripElements
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public bool OverrideTheme { get; set; } = false;
-        /// <summary>
-        /// Written by the Value setter but never read; the getter reads the hosted control.
-        /// </summary>
-        private int _value;
         UIElements.TrackBar trackbar;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
@@ -29,10 +25,9 @@ namespace fenrevan.Winforms.Base.ToolStripElements
             }
             set
             {
-                // The hosted control receives the value first, so it raises ValueChanged and this
+                // The hosted control receives the value, so it raises ValueChanged and this
                 // item forwards it.
                 trackbar.Value = value;
-                _value = value;
             }
         }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
