@@ -70,7 +70,7 @@ namespace fenrevan.Winforms.Base.UserControls
         }
 
         /// <summary>
-        /// The font STYLE that you desire. This option uses the FlagsvEditor
+        /// The font STYLE that you desire. This option uses the FlagsEditor
         /// </summary>
         [Editor(typeof(FlagsEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
